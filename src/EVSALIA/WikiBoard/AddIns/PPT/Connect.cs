@@ -97,6 +97,25 @@ namespace EVSALIA.WikiBoard.AddIns.PPT
             // The notice carries the slide count of the opened deck; an empty deck sends zero.
             RemoteProxy.Execute(OfficeType.PPT, "open", Pres.Slides.Count);
         }
+        public void OnConnection(object application, Extensibility.ext_ConnectMode connectMode, object addInInst, ref Array custom)
+        {
+            pptApp = (Microsoft.Office.Interop.PowerPoint.Application)application;
+            applicationObject = application;
+            addInInstance = addInInst;
+            pptApp.AfterPresentationOpen += pptApp_AfterPresentationOpen;
+            pptApp.PresentationClose += pptApp_PresentationClose;
+            pptApp.SlideSelectionChanged += pptApp_SlideSelectionChanged;
+            pptApp.SlideShowBegin += pptApp_SlideShowBegin;
+            pptApp.SlideShowEnd += pptApp_SlideShowEnd;
+            pptApp.SlideShowNextSlide += pptApp_SlideShowNextSlide;
+            pptApp.SlideShowOnNext += pptApp_SlideShowOnNext;
+            pptApp.SlideShowOnPrevious += pptApp_SlideShowOnPrevious;
+            pptApp.WindowActivate += pptApp_WindowActivate;
+            pptApp.WindowDeactivate += pptApp_WindowDeactivate;
+            pptApp.WindowSelectionChange += pptApp_WindowSelectionChange;
+            remoteSv.SetAddInsActionApplication(OfficeType.PPT, pptApp);
+        }
+
         public void OnDisconnection(Extensibility.ext_DisconnectMode disconnectMode, ref Array custom)
         {
             // Clears the action application registered for this host type when the add-in is

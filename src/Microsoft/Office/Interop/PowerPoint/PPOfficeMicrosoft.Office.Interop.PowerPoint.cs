@@ -44,6 +44,51 @@ namespace Microsoft.Office.Interop.PowerPoint
 	[TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_WindowActivateEventHandler")]
 	public delegate void EApplication_WindowActivateEventHandler([In, MarshalAs(UnmanagedType.Interface)] Presentation Pres, [In, MarshalAs(UnmanagedType.Interface)] DocumentWindow Wn);
 
+	[TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_WindowDeactivateEventHandler")]
+	public delegate void EApplication_WindowDeactivateEventHandler([In, MarshalAs(UnmanagedType.Interface)] Presentation Pres, [In, MarshalAs(UnmanagedType.Interface)] DocumentWindow Wn);
+
+	[TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_WindowSelectionChangeEventHandler")]
+	public delegate void EApplication_WindowSelectionChangeEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Sel);
+
+	/// <summary>
+	/// The host application with the events of its source interface EApplication
+	/// (914934C2-5A91-11CF-8700-00AA0060263B).
+	/// </summary>
+	[ComImport, TypeIdentifier, Guid("91493442-5A91-11CF-8700-00AA0060263B")]
+	public interface Application
+	{
+		Presentations Presentations { [DispId(2001)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+		event EApplication_AfterPresentationOpenEventHandler AfterPresentationOpen;
+		event EApplication_PresentationCloseEventHandler PresentationClose;
+		event EApplication_SlideSelectionChangedEventHandler SlideSelectionChanged;
+		event EApplication_SlideShowBeginEventHandler SlideShowBegin;
+		event EApplication_SlideShowEndEventHandler SlideShowEnd;
+		event EApplication_SlideShowNextSlideEventHandler SlideShowNextSlide;
+		event EApplication_SlideShowOnNextEventHandler SlideShowOnNext;
+		event EApplication_SlideShowOnPreviousEventHandler SlideShowOnPrevious;
+		event EApplication_WindowActivateEventHandler WindowActivate;
+		event EApplication_WindowDeactivateEventHandler WindowDeactivate;
+		event EApplication_WindowSelectionChangeEventHandler WindowSelectionChange;
+	}
+
+	[ComImport, TypeIdentifier, Guid("9149349D-5A91-11CF-8700-00AA0060263B")]
+	public interface Presentation
+	{
+		Slides Slides { [DispId(2011)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+	}
+
+	[ComImport, TypeIdentifier, Guid("91493450-5A91-11CF-8700-00AA0060263B")]
+	public interface Collection { }
+
+	[ComImport, TypeIdentifier, Guid("91493457-5A91-11CF-8700-00AA0060263B")]
+	public interface DocumentWindow { }
+
+	[ComImport, TypeIdentifier, Guid("91493454-5A91-11CF-8700-00AA0060263B")]
+	public interface Selection { }
+
+	[ComImport, TypeIdentifier, Guid("9149346B-5A91-11CF-8700-00AA0060263B")]
+	public interface SlideRange { }
+
 	/// <summary>
 	/// Only the members used here are declared; each getter is reached through its dispatch ID, so
 	/// that ID must match the host's.
