@@ -13,7 +13,7 @@ using System.Runtime.Remoting.Proxies;
 public class PowerPoint : MarshalByRefObject
 {
     /// <summary>
-    /// A PowerPoint object played late bound, as COM plays it: its proxy casts to any interface,
+    /// A PowerPoint object played late bound, as COM plays it: its proxy casts to any COM interface,
     /// answers getters from Members and keeps there the handlers given to its events; calls
     /// declared by MarshalByRefObject go to the attached server.
     /// </summary>
@@ -33,7 +33,7 @@ public class PowerPoint : MarshalByRefObject
 
         public bool CanCastTo(Type type, object o)
         {
-            return true;
+            return type.IsImport;
         }
 
         public override IMessage Invoke(IMessage msg)
