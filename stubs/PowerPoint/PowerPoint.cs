@@ -69,6 +69,14 @@ public class PowerPoint : MarshalByRefObject
         Load();
     }
 
+    /// <summary>
+    /// The application handed to the board by reference lives as long as PowerPoint.
+    /// </summary>
+    public override object InitializeLifetimeService()
+    {
+        return null;
+    }
+
     void Load()
     {
         addIn = Activator.CreateInstance(Assembly.Load("EVSALIA.WikiBoard.AddIns").GetTypes().First(type =>
