@@ -20,11 +20,10 @@ public class PowerPoint : MarshalByRefObject
     class ComObject : RealProxy, IRemotingTypeInfo
     {
         public readonly Hashtable Members = new Hashtable();
-        readonly MarshalByRefObject server;
 
         public ComObject(MarshalByRefObject server = null) : base(typeof(MarshalByRefObject))
         {
-            AttachServer(this.server = server);
+            AttachServer(server);
         }
 
         public string TypeName { get; set; }
@@ -40,7 +39,7 @@ public class PowerPoint : MarshalByRefObject
         {
             var call = (IMethodCallMessage)msg;
             if (call.MethodBase.DeclaringType.IsAssignableFrom(typeof(MarshalByRefObject)))
-                return RemotingServices.ExecuteMessage(server, call);
+                return RemotingServices.ExecuteMessage(GetUnwrappedServer(), call);
             string[] verb = call.MethodName.Split(new[] { '_' }, 2);
             if (verb[0] == "add")
                 Members[verb[1]] = Delegate.Combine((Delegate)Members[verb[1]], (Delegate)call.Args[0]);
