@@ -1,9 +1,7 @@
 using System;
-using System.Linq;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.PowerPoint;
 using EVSALIA.WikiBoard.AddIns.Core;
-using Microsoft.Win32;
 
 namespace EVSALIA.WikiBoard.AddIns.PPT
 {

@@ -1,11 +1,6 @@
-using System;
 using System.Collections;
-using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Runtime.InteropServices.ComTypes;
-using System.Security.Permissions;
 
 namespace Microsoft.Office.Interop.PowerPoint
 {
