@@ -33,8 +33,8 @@ namespace Microsoft.Office.Interop.PowerPoint
 	public delegate void EApplication_SlideShowOnPreviousEventHandler([In, MarshalAs(UnmanagedType.Interface)] SlideShowWindow Wn);
 
 	/// <summary>
-	/// Only this delegate's signature sets the two arguments that the window activate and
-	/// deactivate handlers take.
+	/// The window activate and deactivate delegates take the same two arguments, so their
+	/// handlers share one signature.
 	/// </summary>
 	[TypeIdentifier("91493440-5a91-11cf-8700-00aa0060263b", "Microsoft.Office.Interop.PowerPoint.EApplication_WindowActivateEventHandler")]
 	public delegate void EApplication_WindowActivateEventHandler([In, MarshalAs(UnmanagedType.Interface)] Presentation Pres, [In, MarshalAs(UnmanagedType.Interface)] DocumentWindow Wn);
